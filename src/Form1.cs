@@ -1,6 +1,9 @@
 using OpenTK.Graphics.OpenGL4;
 using OpenTK.WinForms;
 using Krypton.Toolkit;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace OpenTkDemo
 {
@@ -11,8 +14,22 @@ namespace OpenTkDemo
         public KryptonPalette kPalette;
         public System.Windows.Forms.Timer uiTimer;
 
+        static void Main() => Application.Run(new Form1());
+
+        public Form1()
+        {
+            glControl = new GLControl { Dock = DockStyle.Fill };
+            Controls.Add(glControl);
+            backgroundTimer = new HighSpeedTimer { intervalMs = 16 };
+            backgroundTimer.Tick += glControl.Invalidate;
+            backgroundTimer.Start();
+            uiTimer = new System.Windows.Forms.Timer { Enabled = true };
+            uiTimer.Tick += (s, e) => Text = $"{backgroundTimer.trueIntervalMs:F2} ms, {backgroundTimer.executionMs:F2} ms";
+        }
+
         protected override void Dispose(bool disposing)
         {
+            backgroundTimer.Dispose();
             base.Dispose(disposing);
         }
     }
@@ -35,15 +52,32 @@ namespace OpenTkDemo
         public int intervalMs;
         public double executionMs;
         public double trueIntervalMs;
+        volatile bool running;
 
         public void Dispose()
         {
+            Stop();
         }
         public void Start()
         {
+            running = true;
+            new Thread(Run).Start();
         }
         public void Stop()
         {
+            running = false;
+        }
+        void Run()
+        {
+            var watch = Stopwatch.StartNew();
+            while (running)
+            {
+                trueIntervalMs = watch.Elapsed.TotalMilliseconds;
+                watch.Restart();
+                Tick?.Invoke();
+                executionMs = watch.Elapsed.TotalMilliseconds;
+                SpinWait.SpinUntil(() => !running || watch.Elapsed.TotalMilliseconds >= intervalMs);
+            }
         }
     }
 }

@@ -1,0 +1,13 @@
+using System.Threading;
+using System.Windows.Forms;
+var form = new OpenTkDemo.Form1();
+form.Show();
+Thread.Sleep(200);
+Application.DoEvents();
+form.Close();
+Thread.Sleep(50);
+var spacing = form.backgroundTimer.trueIntervalMs;
+Thread.Sleep(100);
+var ok = form.Text.EndsWith(" ms") && spacing >= 16 && spacing == form.backgroundTimer.trueIntervalMs;
+Console.WriteLine(ok ? "1 passed, 0 failed" : "0 passed, 1 failed");
+Environment.Exit(ok ? 0 : 1);
